@@ -102,7 +102,7 @@ namespace HegyekMO
                     }
 
                 }
-                Console.WriteLine($"Van {magassag_int} m-nél magasavv hegycsúcs a {csucsNev}");
+                Console.WriteLine($"Van {magassag_int} m-nél magasabb hegycsúcs a {csucsNev}");
             }
         }
 
