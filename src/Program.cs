@@ -152,7 +152,7 @@ namespace HegyekMO
         {
             String adat;
 
-            string path = @"C:\Users\dalrelix\Desktop\C#\ProgaOra\20240906\Gyakorlás\hegyekMo.txt";
+            string path = "hegyekMo.txt";
 
             // Megnyitjuk az adatfajlt
             FileStream f = new FileStream(path, FileMode.Open, FileAccess.Read);
