@@ -81,7 +81,11 @@ namespace HegyekMO
             string magassag_string = Console.ReadLine();
             Console.WriteLine();
 
-            int magassag_int = Int32.Parse(magassag_string);
+            if (!Int32.TryParse(magassag_string, out int magassag_int))
+            {
+                Console.WriteLine("A magasság nem egész szám");
+                return;
+            }
             Hegy legmagasabb = Legmagasabb(Data.hegyek);
 
             string csucsNev = "";
